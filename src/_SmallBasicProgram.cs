@@ -47,10 +47,5 @@ internal sealed class _SmallBasicProgram
         }
         Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
-        return;
-    }
-
-    public _SmallBasicProgram()
-    {
     }
 }
