@@ -15,7 +15,7 @@ internal sealed class _SmallBasicProgram
         // uses <=.
         while (true)
         {
-            if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((redCount <= (Microsoft.SmallBasic.Library.Primitive)100000d)))
+            if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(redCount <= 100000))
             {
                 break;
             }
@@ -32,7 +32,7 @@ internal sealed class _SmallBasicProgram
         blueCount = (Microsoft.SmallBasic.Library.Primitive)1d;
         while (true)
         {
-            if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((blueCount <= (Microsoft.SmallBasic.Library.Primitive)100000d)))
+            if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(blueCount <= 100000))
             {
                 break;
             }
